@@ -33,13 +33,13 @@ public class GameTests
         {
             Next();
         }
-        Assert.Equal(0, Time.timeScale);
-        game.TryAgain();
-        game = Next();
-        Assert.Equal(("0", game.dieselMax, 1f), (game.scoreText.text, game.diesel, Time.timeScale));
         Input.key = KeyCode.Space;
         Next();
+        Next();
         Assert.Equal(0, Time.timeScale);
+        game.TryAgain();
+        game = Next(); // Space pausar
+        Assert.Equal(("0", game.dieselMax, 0f), (game.scoreText.text, game.diesel, Time.timeScale));
         Next();
         Input.key = null;
         Assert.Equal(1, Time.timeScale);

@@ -38,7 +38,7 @@ public class AircraftController : MonoBehaviour
     // Pausa/Starta spelet igen
     void Pause()
     {
-        if (Input.GetKeyDown(KeyCode.Space) && pause == false)
+        if (Input.GetKeyDown(KeyCode.Space) && pause == false && Time.timeScale > 0f)
         {
             Time.timeScale = 0f;
             pause = true;
